@@ -18,7 +18,7 @@ public class SimpleCameraController : MonoBehaviour
     public float moveXBy;
     public float minXVal;
 
-    private Random random = new Random();
+    private System.Random random = new System.Random();
 
     public float time = 0f;
     private bool firstBeatHit = false;

@@ -15,7 +15,7 @@ public class Light { public Color color; public float intensity; }
 public enum FFTWindow { Blackman }
 // No clip plays: silence.
 public class AudioSource { public float time; public void GetSpectrumData(float[] samples, int channel, FFTWindow window) => System.Array.Clear(samples); }
-public class Random
+public static class Random
 {
     public static int Range(int min, int max) => Shared.Next(min, max);
     public static Color ColorHSV(params float[] ranges) => new(Shared.NextSingle(), Shared.NextSingle(), Shared.NextSingle());
